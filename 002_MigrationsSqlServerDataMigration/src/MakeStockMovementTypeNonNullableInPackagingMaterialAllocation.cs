@@ -1,0 +1,47 @@
+#pragma warning disable IDE0300 // Simplify collection initialization
+#pragma warning disable IDE0305 // Simplify collection initialization
+#pragma warning disable CS8602 // Dereference of a possibly null reference
+#pragma warning disable CS8618 // Non-nullable property must contain a non-null value when exiting constructor
+
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Migrations.SqlServer.Data;
+using Shared.Data.DbContexts;
+using SqlKata.Compilers;
+using SqlKata.Execution;
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250530041017_MakeStockMovementTypeNonNullableInPackagingMaterialAllocation")]
+    public partial class MakeStockMovementTypeNonNullableInPackagingMaterialAllocation : Migration
+    {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // The column is non-nullable, so the default of 0 is what lets SQL Server add it to a
+            // table that already has rows; existing rows receive 0.
+            migrationBuilder.AddColumn<int>(
+                        name: "StockMovementType",
+                        table: "PackagingMaterialAllocations",
+                        type: "int",
+                        unicode: false,
+                        fixedLength: false,
+                        nullable: false,
+                defaultValue: 0
+            );
+
+            var compiler = new SqlServerCompiler();
+var db = new SqlKata.Execution.QueryFactory(FakeDbConnection.Instance, compiler);
+// With no Where clause this update targets every row in the table, setting StockMovementType to 0.
+db.Query("PackagingMaterialAllocations").Update(new { StockMovementType = 0 });
+        }
+
+        /// <summary>
+        /// Rolling back this migration leaves the StockMovementType column and its values in place.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+        }
+    }
+}
