@@ -66,5 +66,39 @@ namespace Migrations.SqlServer.Data.Migrations
                 principalTable: "user_location",
                 principalColumn: "user_location_id");
         }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropForeignKey(
+                name: "FK_terminal_user_location_finished_product_location_id",
+                schema: "NG10",
+                table: "terminal");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_terminal_user_location_component_location_id",
+                schema: "NG10",
+                table: "terminal");
+
+            migrationBuilder.DropIndex(
+                name: "idx_terminal_finished_product_location_id",
+                schema: "NG10",
+                table: "terminal");
+
+            migrationBuilder.DropIndex(
+                name: "idx_terminal_component_location_id",
+                schema: "NG10",
+                table: "terminal");
+
+            migrationBuilder.DropColumn(
+                name: "finished_product_location_id",
+                schema: "NG10",
+                table: "terminal");
+
+            migrationBuilder.DropColumn(
+                name: "component_location_id",
+                schema: "NG10",
+                table: "terminal");
+        }
     }
 }

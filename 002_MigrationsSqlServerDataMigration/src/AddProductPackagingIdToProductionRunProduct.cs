@@ -10,5 +10,23 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250704090643_AddProductPackagingIdToProductionRunProduct")]
     public partial class AddProductPackagingIdToProductionRunProduct : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(
+                name: "product_packaging_id",
+                table: "production_run_products",
+                type: "nvarchar(36)",
+                maxLength: 36,
+                nullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "product_packaging_id",
+                table: "production_run_products");
+        }
     }
 }

@@ -11,6 +11,8 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250521121530_AddQualityControlToRMDocumentTypeMappings")]
     public partial class AddQualityControlToRMDocumentTypeMappings : Migration
     {
     }

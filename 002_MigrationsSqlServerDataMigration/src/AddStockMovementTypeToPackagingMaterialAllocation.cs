@@ -11,5 +11,22 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250530035132_AddStockMovementTypeToPackagingMaterialAllocation")]
     public partial class AddStockMovementTypeToPackagingMaterialAllocation : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<int>(
+                name: "StockMovementType",
+                table: "PackagingMaterialAllocations",
+                type: "int",
+                nullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "StockMovementType",
+                table: "PackagingMaterialAllocations");
+        }
     }
 }

@@ -11,6 +11,8 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250417094127_FixCodeUniqueIndexInTerminalType")]
     public partial class FixCodeUniqueIndexInTerminalType : Migration
     {
         public FixCodeUniqueIndexInTerminalType()

@@ -13,5 +13,30 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250415140338_FixEggGradeCodeSeeds")]
     public partial class FixEggGradeCodeSeeds : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.UpdateData(
+                table: "EggGrades",
+                keyColumns: new[] { "Id" },
+                keyColumnTypes: new[] { "int" },
+                keyValues: new object[,] { { 3 }, { 4 } },
+                columns: new[] { "Code" },
+                columnTypes: new[] { "nvarchar(50)" },
+                values: new object[,] { { "L" }, { "XL" } });
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.UpdateData(
+                table: "EggGrades",
+                keyColumns: new[] { "Id" },
+                keyColumnTypes: new[] { "int" },
+                keyValues: new object[,] { { 3 }, { 4 } },
+                columns: new[] { "Code" },
+                columnTypes: new[] { "nvarchar(50)" },
+                values: new object[,] { { "XL" }, { "L" } });
+        }
     }
 }

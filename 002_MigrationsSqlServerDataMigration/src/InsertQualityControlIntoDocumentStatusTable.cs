@@ -18,5 +18,25 @@ namespace Migrations.SqlServer.Data.Migrations
         public InsertQualityControlIntoDocumentStatusTable()
         {
         }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.InsertData(
+                table: "DocumentStatuses",
+                columns: new[] { "Code", "Name" },
+                columnTypes: new[] { "nvarchar(50)", "nvarchar(50)" },
+                values: new object[] { "QUALITY_CONTROL", "Quality control" });
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DeleteData(
+                table: "DocumentStatuses",
+                keyColumn: "Code",
+                keyColumnType: "nvarchar(50)",
+                keyValue: "QUALITY_CONTROL");
+        }
     }
 }

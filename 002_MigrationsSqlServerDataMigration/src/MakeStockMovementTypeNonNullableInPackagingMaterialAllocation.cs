@@ -19,16 +19,19 @@ namespace Migrations.SqlServer.Data.Migrations
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // The column is non-nullable, so the default of 0 is what lets SQL Server add it to a
-            // table that already has rows; existing rows receive 0.
-            migrationBuilder.AddColumn<int>(
+            // The column becomes non-nullable with a default of 0; rows that still hold NULL are
+            // set to 0 first, so SQL Server accepts the change.
+            migrationBuilder.AlterColumn<int>(
                         name: "StockMovementType",
                         table: "PackagingMaterialAllocations",
                         type: "int",
                         unicode: false,
                         fixedLength: false,
                         nullable: false,
-                defaultValue: 0
+                defaultValue: 0,
+                oldClrType: typeof(int),
+                oldType: "int",
+                oldNullable: true
             );
 
             var compiler = new SqlServerCompiler();

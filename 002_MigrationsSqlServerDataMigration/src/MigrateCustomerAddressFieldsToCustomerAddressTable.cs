@@ -41,4 +41,11 @@ public partial class MigrateCustomerAddressFieldsToCustomerAddressTable : Migrat
             db.Query("CustomerAddresses").Insert(record, tx);
         }
     }
+
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        // Removes the fiscal addresses that Up inserted.
+        var db = SqlKataManager.GetQueryFactory();
+        db.Query("CustomerAddresses").Where("AddressType", "fiscal").Delete(SqlKataManager.GetTransaction());
+    }
 }

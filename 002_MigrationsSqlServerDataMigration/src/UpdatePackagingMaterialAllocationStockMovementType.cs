@@ -11,5 +11,32 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250530040018_UpdatePackagingMaterialAllocationStockMovementType")]
     public partial class UpdatePackagingMaterialAllocationStockMovementType : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<int>(
+                name: "StockMovementType",
+                table: "PackagingMaterialAllocations",
+                type: "int",
+                nullable: true,
+                defaultValue: 0,
+                oldClrType: typeof(int),
+                oldType: "int",
+                oldNullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<int>(
+                name: "StockMovementType",
+                table: "PackagingMaterialAllocations",
+                type: "int",
+                nullable: true,
+                oldClrType: typeof(int),
+                oldType: "int",
+                oldNullable: true,
+                oldDefaultValue: 0);
+        }
     }
 }
