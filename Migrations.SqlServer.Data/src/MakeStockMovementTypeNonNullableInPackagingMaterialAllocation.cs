@@ -34,10 +34,9 @@ namespace Migrations.SqlServer.Data.Migrations
                 oldNullable: true
             );
 
-            var compiler = new SqlServerCompiler();
-var db = new SqlKata.Execution.QueryFactory(FakeDbConnection.Instance, compiler);
-// With no Where clause this update targets every row in the table, setting StockMovementType to 0.
-db.Query("PackagingMaterialAllocations").Update(new { StockMovementType = 0 });
+            var db = new QueryFactory(FakeDbConnection.Instance, new SqlServerCompiler());
+            // With no Where clause this update targets every row in the table, setting StockMovementType to 0.
+            db.Query("PackagingMaterialAllocations").Update(new { StockMovementType = 0 });
         }
 
         /// <summary>
