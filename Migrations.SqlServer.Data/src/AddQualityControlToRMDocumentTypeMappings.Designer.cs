@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 using Shared.Data.DbContexts;
 
-#nullable disable
-
 namespace Migrations.SqlServer.Data.Migrations
 {
     [DbContext(typeof(AppDbContext))]

@@ -17,4 +17,3 @@ namespace Migrations.SqlServer.Data.Migrations
         }
     }
 }
-#pragma warning restore 1591
